@@ -26,6 +26,7 @@ public class iTween
 	Vector3 from;
 	Vector3 to;
 	Vector3[] path;
+	float pathLength;
 
 	iTween(GameObject target, string kind, Hashtable args)
 	{
@@ -125,9 +126,9 @@ public class iTween
 			List<Vector3> points = new List<Vector3> { from };
 			if (args["path"] is Vector3[] nodes) points.AddRange(nodes);
 			path = points.ToArray();
-			distance = 0;
 			for (int i = 1; i < path.Length; i++)
-				distance += (path[i] - path[i - 1]).magnitude;
+				pathLength += (path[i] - path[i - 1]).magnitude;
+			distance = pathLength;
 		}
 		else
 		{
@@ -191,10 +192,7 @@ public class iTween
 			Value = from + (to - from) * eased;
 			return;
 		}
-		float length = 0;
-		for (int i = 1; i < path.Length; i++)
-			length += (path[i] - path[i - 1]).magnitude;
-		float left = length * eased;
+		float left = pathLength * eased;
 		for (int i = 1; i < path.Length; i++)
 		{
 			float piece = (path[i] - path[i - 1]).magnitude;
