@@ -63,13 +63,13 @@ namespace UnityEngine
 			frameCount++;
 			Time.deltaTime = FrameTime;
 			Time.time += FrameTime;
-			foreach (MonoBehaviour b in Live())
+			foreach (MonoBehaviour b in Behaviours())
 			{
 				if (b.started || !b.IsLive()) continue;
 				b.started = true;
 				b.Receive("Start", null);
 			}
-			foreach (MonoBehaviour b in Live())
+			foreach (MonoBehaviour b in Behaviours())
 				if (b.started && b.IsLive()) b.Receive("Update", null);
 			foreach (Coroutine c in coroutines.ToArray())
 				c.Step();
@@ -77,10 +77,10 @@ namespace UnityEngine
 			EndOfFrame();
 		}
 
-		static List<MonoBehaviour> Live()
+		static List<MonoBehaviour> Behaviours()
 		{
 			List<MonoBehaviour> all = new List<MonoBehaviour>();
-			foreach (GameObject g in objects.ToArray())
+			foreach (GameObject g in objects)
 				foreach (Component c in g.components)
 					if (c is MonoBehaviour b) all.Add(b);
 			return all;
