@@ -19,6 +19,8 @@ public class Drag : MonoBehaviour
 
 	private Vector3 screenPoint;
 	private Vector3 offset;
+	// True from press to release, so that OnDestroy can tell a drag that gets no OnMouseUp.
+	private bool isHeld;
 
 	void OnMouseDown()
 	{
@@ -26,9 +28,10 @@ public class Drag : MonoBehaviour
 		// onto the camera's near plane depth 0. The offset keeps the grab point under the cursor
 		// instead of snapping the item's pivot to it.
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
-		// The cursor is hidden for the drag and shown again on release. If the release never
-		// reaches this object, the cursor stays hidden.
+		// The cursor is hidden for the drag and shown again on release, or in OnDestroy when the
+		// item is collected before it is released.
 		Cursor.visible = false;
+		isHeld = true;
 		
 		// Subscribers run before the old position is stored, so during ActionDownEvent GameManager
 		// still holds the previous value.
@@ -59,11 +62,11 @@ public class Drag : MonoBehaviour
 			// The check runs every drag frame, not on release, so an item is taken as soon as it
 			// passes over the zone. The kind flag gates the whole block, so when mangoes are
 			// inactive a mango passing over the zone is left alone.
-			if (gameObject.transform.position.y > -1.03f && gameObject.transform.position.y < 0.21f && GameManager.Instance.b_isMango_0)
+			if (gameObject.transform.position.y > -1.03f && gameObject.transform.position.y < 0.21f && GameManager.Instance.b_isMango_0 && gameObject.transform.name.StartsWith("Mango_"))
 			{
-				// Effect and sound play for any object inside the zone while the kind is active,
-				// even when its name matches none of the cases below. Particle_1, Parti_S_1 and
-				// Sack must exist in the scene, or Find returns null and this throws.
+				// Effect and sound play for an item of the active kind inside the zone, even when
+				// its name matches none of the cases below. Particle_1, Parti_S_1 and Sack must
+				// exist in the scene, or Find returns null and this throws.
 				GameObject.Find("Particle_1").GetComponent<ParticleSystem>().Play();
 				GameObject.Find("Parti_S_1").GetComponent<AudioSource>().Play();
 
@@ -150,12 +153,10 @@ public class Drag : MonoBehaviour
 			}
 		}
 
-		// Separate ifs, not else-if: if more than one kind flag is active, an item in the zone
-		// triggers the effect and sound once per active kind, while only the block matching its
-		// name moves it.
+		// Separate ifs, not else-if: each kind's block checks its own flag and the item's name.
 		if (gameObject.transform.position.x > 0 && gameObject.transform.position.x < 1.45f)
 		{
-			if (gameObject.transform.position.y > -1.03f && gameObject.transform.position.y < 0.21f && GameManager.Instance.b_isLemon_0)
+			if (gameObject.transform.position.y > -1.03f && gameObject.transform.position.y < 0.21f && GameManager.Instance.b_isLemon_0 && gameObject.transform.name.StartsWith("Lemon_"))
 			{
 				GameObject.Find("Particle_1").GetComponent<ParticleSystem>().Play();
 				GameObject.Find("Parti_S_1").GetComponent<AudioSource>().Play();
@@ -235,7 +236,7 @@ public class Drag : MonoBehaviour
 
 		if (gameObject.transform.position.x > 0 && gameObject.transform.position.x < 1.45f)
 		{
-			if (gameObject.transform.position.y > -1.03f && gameObject.transform.position.y < 0.21f && GameManager.Instance.b_isCarrot_0)
+			if (gameObject.transform.position.y > -1.03f && gameObject.transform.position.y < 0.21f && GameManager.Instance.b_isCarrot_0 && gameObject.transform.name.StartsWith("Carrot_"))
 			{
 				GameObject.Find("Particle_1").GetComponent<ParticleSystem>().Play();
 				GameObject.Find("Parti_S_1").GetComponent<AudioSource>().Play();
@@ -315,16 +316,27 @@ public class Drag : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// After a collected item's Drag is destroyed mid-drag, this is no longer called for it, so the
-	/// cursor is not shown again from here.
+	/// After a collected item's Drag is destroyed mid-drag, this is no longer called for it; OnDestroy
+	/// shows the cursor and raises the release instead.
 	/// </summary>
 	void OnMouseUp()
 	{
 		Cursor.visible = true;
+		isHeld = false;
 
 		if (ActionUpEvent != null)
 			ActionUpEvent();
 		
 		GameManager.Instance.is_Old_Pos = transform.localPosition;
+	}
+
+	void OnDestroy()
+	{
+		if (isHeld)
+		{
+			Cursor.visible = true;
+			if (ActionUpEvent != null)
+				ActionUpEvent();
+		}
 	}
 }

@@ -16,6 +16,8 @@ public class Drag1 : MonoBehaviour
 
 	private Vector3 screenPoint;
 	private Vector3 offset;
+	// True from press to release, so that OnDestroy can tell a drag that gets no OnMouseUp.
+	private bool isHeld;
 
 	/// <summary>
 	/// Stores the gap between the object and the cursor's world point, so the item keeps its grip
@@ -25,8 +27,10 @@ public class Drag1 : MonoBehaviour
 	{
 		offset = gameObject.transform.position - Camera.main
 			.ScreenToWorldPoint (new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
-		// The cursor is hidden only between press and release; OnMouseUp shows it again.
+		// The cursor is hidden only between press and release; OnMouseUp shows it again, or
+		// OnDestroy when the item is snapped into the bin before it is released.
 		Cursor.visible = false;
+		isHeld = true;
 		if (ActionDownEvent != null) 
 		{
 			ActionDownEvent ();
@@ -208,6 +212,7 @@ public class Drag1 : MonoBehaviour
 	void OnMouseUp()
 	{
 		Cursor.visible = true;
+		isHeld = false;
 		if (ActionUpEvent != null) 
 		{
 			ActionUpEvent ();
@@ -215,6 +220,22 @@ public class Drag1 : MonoBehaviour
 		// localPosition is relative to the parent, so this only restores the start spot while the
 		// parent is the same as at press time.
 		transform.localPosition = GameManager.Instance.is_Old_Pos;
+	}
+
+	/// <summary>
+	/// An item snapped into the bin loses this component mid-drag and gets no OnMouseUp, so the
+	/// release is raised here. The item stays in the bin.
+	/// </summary>
+	void OnDestroy()
+	{
+		if (isHeld)
+		{
+			Cursor.visible = true;
+			if (ActionUpEvent != null) 
+			{
+				ActionUpEvent ();
+			}
+		}
 	}
 
 }

@@ -17,12 +17,17 @@ public class Drag2 : MonoBehaviour
 	/// </summary>
 	public event Action ActionMoveEvent;
 	/// <summary>
-	/// Raised on release, before the item is put back at its recorded position.
+	/// Raised on release, before the item is put back at its recorded position; for a taken item,
+	/// when its Drag2 is destroyed.
 	/// </summary>
 	public event Action ActionUpEvent;
 
 	private Vector3 screenPoint;
 	private Vector3 offset;
+	/// <summary>
+	/// True from press to release, so that OnDestroy can tell a drag that gets no OnMouseUp.
+	/// </summary>
+	private bool isHeld;
 
 	/// <summary>
 	/// Starts a drag by storing the grab offset and the item's start position.
@@ -32,8 +37,10 @@ public class Drag2 : MonoBehaviour
 		//撮Jの位置-ドラッグしたポジション
 		offset = transform.gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));	
 
-		// The cursor stays hidden for the whole drag and is shown again only in OnMouseUp.
+		// The cursor stays hidden for the whole drag and is shown again in OnMouseUp, or in
+		// OnDestroy when the item is taken before it is released.
 		Cursor.visible = false;
+		isHeld = true;
 
 		if (ActionDownEvent != null) { ActionDownEvent.Invoke(); }
 
@@ -71,11 +78,10 @@ public class Drag2 : MonoBehaviour
 				{
 					if (transform.gameObject.transform.position.y < 1.06f)
 					{
-						// The hand tween, particle and sound below run for any item inside the
-						// zone while this flag is set. The item's name is checked only afterwards,
-						// so an item of another kind also triggers them but is not taken. They
-						// fire again on each drag frame it stays inside.
-						if (GameManager.Instance.b_isMango_0 == true) 
+						// The hand tween, particle and sound below run for an item of this kind
+						// inside the zone while this flag is set. An item of another kind neither
+						// triggers them nor is taken.
+						if (GameManager.Instance.b_isMango_0 == true && transform.gameObject.transform.name.StartsWith("Mango_"))
 						{
 							// Tweens only x, so the hint hand keeps its height while sliding to x
 							// = -10 over 0.5 s.
@@ -227,7 +233,7 @@ public class Drag2 : MonoBehaviour
 						// Checked on its own, not as an else branch. If more than one category
 						// flag is true at once, the hand tween, particle and sound run once per
 						// true flag in the same frame.
-						if (GameManager.Instance.b_isLemon_0 == true) 
+						if (GameManager.Instance.b_isLemon_0 == true && transform.gameObject.transform.name.StartsWith("Lemon_"))
 						{
 							iTween.MoveTo(GameObject.Find("Hand_Ind"), iTween.Hash("x", -10f, "time", 0.5f, "easetype", iTween.EaseType.linear));
 							GameObject.Find("Particle_1").GetComponent<ParticleSystem>().Play();	
@@ -360,7 +366,7 @@ public class Drag2 : MonoBehaviour
 					{
 						// Same zone, same effects and same exit path as the mango and lemon
 						// blocks. Only the flag and the names differ.
-						if (GameManager.Instance.b_isCarrot_0 == true) 
+						if (GameManager.Instance.b_isCarrot_0 == true && transform.gameObject.transform.name.StartsWith("Carrot_"))
 						{
 							iTween.MoveTo(GameObject.Find("Hand_Ind"), iTween.Hash("x", -10f, "time", 0.5f, "easetype", iTween.EaseType.linear));
 							GameObject.Find("Particle_1").GetComponent<ParticleSystem>().Play();
@@ -492,6 +498,7 @@ public class Drag2 : MonoBehaviour
 	void OnMouseUp()
 	{
 		Cursor.visible = true;
+		isHeld = false;
 
 		// Raised before the position reset, so listeners still see where the item was released.
 		if (ActionUpEvent != null) { ActionUpEvent.Invoke(); }
@@ -499,5 +506,18 @@ public class Drag2 : MonoBehaviour
 		// Returns the item to where it was when pressed. Tweens already running on the item are
 		// not stopped here.
 		transform.localPosition = GameManager.Instance.is_Old_Pos;
+	}
+
+	/// <summary>
+	/// A taken item loses this component mid-drag and gets no OnMouseUp, so the cursor is shown and
+	/// the release raised here. The item is not put back.
+	/// </summary>
+	void OnDestroy()
+	{
+		if (isHeld)
+		{
+			Cursor.visible = true;
+			if (ActionUpEvent != null) { ActionUpEvent.Invoke(); }
+		}
 	}
 }

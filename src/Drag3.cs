@@ -20,7 +20,8 @@ public class Drag3 : MonoBehaviour
     /// </summary>
     public event Action ActionMoveEvent;
     /// <summary>
-    /// Raised on release, before the piece is put back at its stored start position.
+    /// Raised on release, before the piece is put back at its stored start position; for a
+    /// crushed piece, when its Drag3 is destroyed.
     /// </summary>
     public event Action ActionUpEvent;
     #endregion
@@ -36,6 +37,10 @@ public class Drag3 : MonoBehaviour
     /// not jump to centre on the cursor.
     /// </summary>
     private Vector3 offset;
+    /// <summary>
+    /// True from press to release, so that OnDestroy can tell a drag that gets no OnMouseUp.
+    /// </summary>
+    private bool isHeld;
     #endregion
 
     /// <summary>
@@ -47,8 +52,10 @@ public class Drag3 : MonoBehaviour
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 
  
-        // The cursor stays hidden for the whole drag and is shown again in OnMouseUp.
+        // The cursor stays hidden for the whole drag and is shown again in OnMouseUp, or in
+        // OnDestroy when the piece is crushed before it is released.
         Cursor.visible = false;
+        isHeld = true;
        
         if (ActionDownEvent != null)
         {
@@ -583,12 +590,13 @@ public class Drag3 : MonoBehaviour
     /// <summary>
     /// On release the cursor is shown again and the piece goes back to the stored start position.
     /// This only happens for pieces that still have this component, meaning those that were not
-    /// crushed.
+    /// crushed; for a crushed piece OnDestroy shows the cursor.
     /// </summary>
     void OnMouseUp()
     {
        
         Cursor.visible = true;
+        isHeld = false;
        
         if (ActionUpEvent != null)
         {
@@ -597,6 +605,22 @@ public class Drag3 : MonoBehaviour
         // This is a localPosition restore, so it relies on the piece having the same parent as at
         // drag start.
         transform.localPosition = GameManager.Instance.is_Old_Pos;
+    }
+
+    /// <summary>
+    /// A crushed piece loses this component mid-drag and gets no OnMouseUp, so the release is
+    /// raised here. The piece is not put back.
+    /// </summary>
+    void OnDestroy()
+    {
+        if (isHeld)
+        {
+            Cursor.visible = true;
+            if (ActionUpEvent != null)
+            {
+                ActionUpEvent();
+            }
+        }
     }
 
     /// <summary>

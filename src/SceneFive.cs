@@ -130,7 +130,7 @@ public class SceneFive : MonoBehaviour {
 	void Update (){
 		// Back goes to the build index one below this scene, so scene order in the build settings
 		// matters.
-		if(Input.GetKey(KeyCode.Escape)){
+		if(Input.GetKeyDown(KeyCode.Escape)){
 			Application.LoadLevel (Application.loadedLevel -1);	
 		}
 

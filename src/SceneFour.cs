@@ -81,9 +81,8 @@ public class SceneFour : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // GetKey is true on every frame the key is held, so LoadLevel can be requested more than
-        // once before the scene changes.
-        if (Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only on the frame the key goes down, so holding it goes back one scene.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             // Goes back one build index, so this depends on the build order putting the previous
             // scene directly before this one.

@@ -152,8 +152,7 @@ public class SceneSeven : MonoBehaviour {
 
     /// <summary>
     /// Shows the hint hand at the plunger and pulses it, then re-enables the plunger. It is the
-    /// oncomplete of every empty jar arriving. It is also the oncomplete of each filled jar leaving
-    /// in Jarr_1_Btn_Back to Jarr_9_Btn_Back, so it runs twice per jar.
+    /// oncomplete of every empty jar arriving, and of nothing else, so it runs once per jar.
     /// </summary>
     void Hand_Ind_Call()
     {
@@ -269,9 +268,9 @@ public class SceneSeven : MonoBehaviour {
         GameObject.Find("Rod_Presser").GetComponent<tk2dButton>().ActionUp = "Jarr_2_Btn";
 
         // Local x 8 moves the filled jar past the 6.35 filling position. It starts after 0.5 s and
-        // takes 1 s, so its Hand_Ind_Call fires at about 1.5 s. That is before the next empty jar
+        // takes 1 s. It has no oncomplete: the plunger stays disabled until the next empty jar
         // arrives at about 1.9 s.
-        iTween.MoveTo(GameObject.Find("Emp_Jarr_1"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f, "oncomplete", "Hand_Ind_Call", "oncompletetarget", gameObject));
+        iTween.MoveTo(GameObject.Find("Emp_Jarr_1"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f));
 
         // Starts 1 s after the fill and runs at 2 units/s. The path "R_J_Path_1" must exist in the
         // scene.
@@ -326,7 +325,7 @@ public class SceneSeven : MonoBehaviour {
 
         GameObject.Find("Rod_Presser").GetComponent<tk2dButton>().ActionUp = "Jarr_3_Btn";
 
-        iTween.MoveTo(GameObject.Find("Emp_Jarr_2"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f, "oncomplete", "Hand_Ind_Call", "oncompletetarget", gameObject));
+        iTween.MoveTo(GameObject.Find("Emp_Jarr_2"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f));
 
         iTween.MoveTo(GameObject.Find("R_Jarr_2"), iTween.Hash("path", iTweenPath.GetPath("R_J_Path_2"), "speed", 2f, "easetype", iTween.EaseType.linear, "delay", 1f));
 
@@ -368,7 +367,7 @@ public class SceneSeven : MonoBehaviour {
 
         GameObject.Find("Rod_Presser").GetComponent<tk2dButton>().ActionUp = "Jarr_4_Btn";
 
-        iTween.MoveTo(GameObject.Find("Emp_Jarr_3"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f, "oncomplete", "Hand_Ind_Call", "oncompletetarget", gameObject));
+        iTween.MoveTo(GameObject.Find("Emp_Jarr_3"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f));
 
         iTween.MoveTo(GameObject.Find("R_Jarr_3"), iTween.Hash("path", iTweenPath.GetPath("R_J_Path_3"), "speed", 2f, "easetype", iTween.EaseType.linear, "delay", 1f));
 
@@ -410,7 +409,7 @@ public class SceneSeven : MonoBehaviour {
 
         GameObject.Find("Rod_Presser").GetComponent<tk2dButton>().ActionUp = "Jarr_5_Btn";
 
-        iTween.MoveTo(GameObject.Find("Emp_Jarr_4"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f, "oncomplete", "Hand_Ind_Call", "oncompletetarget", gameObject));
+        iTween.MoveTo(GameObject.Find("Emp_Jarr_4"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f));
 
         iTween.MoveTo(GameObject.Find("R_Jarr_4"), iTween.Hash("path", iTweenPath.GetPath("R_J_Path_4"), "speed", 2f, "easetype", iTween.EaseType.linear, "delay", 1f));
 
@@ -452,7 +451,7 @@ public class SceneSeven : MonoBehaviour {
 
         GameObject.Find("Rod_Presser").GetComponent<tk2dButton>().ActionUp = "Jarr_6_Btn";
 
-        iTween.MoveTo(GameObject.Find("Emp_Jarr_5"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f, "oncomplete", "Hand_Ind_Call", "oncompletetarget", gameObject));
+        iTween.MoveTo(GameObject.Find("Emp_Jarr_5"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f));
 
         iTween.MoveTo(GameObject.Find("R_Jarr_5"), iTween.Hash("path", iTweenPath.GetPath("R_J_Path_5"), "speed", 2f, "easetype", iTween.EaseType.linear, "delay", 1f));
 
@@ -494,7 +493,7 @@ public class SceneSeven : MonoBehaviour {
 
         GameObject.Find("Rod_Presser").GetComponent<tk2dButton>().ActionUp = "Jarr_7_Btn";
 
-        iTween.MoveTo(GameObject.Find("Emp_Jarr_6"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f, "oncomplete", "Hand_Ind_Call", "oncompletetarget", gameObject));
+        iTween.MoveTo(GameObject.Find("Emp_Jarr_6"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f));
 
         iTween.MoveTo(GameObject.Find("R_Jarr_6"), iTween.Hash("path", iTweenPath.GetPath("R_J_Path_6"), "speed", 2f, "easetype", iTween.EaseType.linear, "delay", 1f));
 
@@ -536,7 +535,7 @@ public class SceneSeven : MonoBehaviour {
 
         GameObject.Find("Rod_Presser").GetComponent<tk2dButton>().ActionUp = "Jarr_8_Btn";
 
-        iTween.MoveTo(GameObject.Find("Emp_Jarr_7"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f, "oncomplete", "Hand_Ind_Call", "oncompletetarget", gameObject));
+        iTween.MoveTo(GameObject.Find("Emp_Jarr_7"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f));
 
         iTween.MoveTo(GameObject.Find("R_Jarr_7"), iTween.Hash("path", iTweenPath.GetPath("R_J_Path_7"), "speed", 2f, "easetype", iTween.EaseType.linear, "delay", 1f));
 
@@ -578,7 +577,7 @@ public class SceneSeven : MonoBehaviour {
 
         GameObject.Find("Rod_Presser").GetComponent<tk2dButton>().ActionUp = "Jarr_9_Btn";
 
-        iTween.MoveTo(GameObject.Find("Emp_Jarr_8"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f, "oncomplete", "Hand_Ind_Call", "oncompletetarget", gameObject));
+        iTween.MoveTo(GameObject.Find("Emp_Jarr_8"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f));
 
         iTween.MoveTo(GameObject.Find("R_Jarr_8"), iTween.Hash("path", iTweenPath.GetPath("R_J_Path_8"), "speed", 2f, "easetype", iTween.EaseType.linear, "delay", 1f));
 
@@ -621,7 +620,7 @@ public class SceneSeven : MonoBehaviour {
 
         GameObject.Find("Rod_Presser").GetComponent<tk2dButton>().ActionUp = "Jarr_10_Btn";
 
-        iTween.MoveTo(GameObject.Find("Emp_Jarr_9"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f, "oncomplete", "Hand_Ind_Call", "oncompletetarget", gameObject));
+        iTween.MoveTo(GameObject.Find("Emp_Jarr_9"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f));
 
         iTween.MoveTo(GameObject.Find("R_Jarr_9"), iTween.Hash("path", iTweenPath.GetPath("R_J_Path_9"), "speed", 2f, "easetype", iTween.EaseType.linear, "delay", 1f));
 
@@ -667,8 +666,9 @@ public class SceneSeven : MonoBehaviour {
         // ActionUp keeps naming this step's own handler rather than a new one.
         GameObject.Find("Rod_Presser").GetComponent<tk2dButton>().ActionUp = "Jarr_10_Btn";
 
-        // Unlike jars 1 to 9, this exit tween has no oncomplete. Hand_Ind_Call does not run after
-        // the tenth jar, so the plunger stays disabled from Jarr_10_Btn on.
+        // Like those of jars 1 to 9, this exit tween has no oncomplete. No empty jar follows the
+        // tenth, so Hand_Ind_Call does not run again and the plunger stays disabled from
+        // Jarr_10_Btn on.
         iTween.MoveTo(GameObject.Find("Emp_Jarr_10"), iTween.Hash("x", 8f, "y", 0f, "time", 1f, "isLocal", true, "easetype", iTween.EaseType.linear, "delay", 0.5f));
 
         iTween.MoveTo(GameObject.Find("R_Jarr_10"), iTween.Hash("path", iTweenPath.GetPath("R_J_Path_10"), "speed", 2f, "easetype", iTween.EaseType.linear, "delay", 1f));
@@ -724,9 +724,8 @@ public class SceneSeven : MonoBehaviour {
 	/// Checked every frame.
 	/// </summary>
 	void Update () {
-        // GetKey is true on every frame the key is held, not only on the frame it is first
-        // pressed.
-        if (Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only on the frame the key is first pressed, not while it is held.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             // Loads the scene one build index below this one. This relies on the build order
             // placing the previous game scene directly before this one.

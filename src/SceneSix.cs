@@ -276,9 +276,8 @@ public class SceneSix : MonoBehaviour {
 	}
 	void Update()
 	{
-		// GetKey is true on every frame the key is held, so LoadLevel may be called more than once
-		// before the previous scene loads.
-		if(Input.GetKey(KeyCode.Escape))
+		// GetKeyDown is true only on the frame the key goes down, so LoadLevel is called once a press.
+		if(Input.GetKeyDown(KeyCode.Escape))
 		{
 			Application.LoadLevel(Application.loadedLevel - 1);
 		}

@@ -117,9 +117,9 @@ public class SceneTwo : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		// Holding Escape goes back to the previous build index, and the check runs every frame
-		// while the key is held down.
-		if(Input.GetKey (KeyCode.Escape)) 
+		// Pressing Escape goes back to the previous build index, once a press, however long the key
+		// is held down.
+		if(Input.GetKeyDown (KeyCode.Escape)) 
 		{
 				Application.LoadLevel(Application.loadedLevel - 1);
 		}

@@ -46,6 +46,7 @@ namespace UnityEngine
 			frameCount = 0;
 			Time.time = 0;
 			Input.keysHeld.Clear();
+			Input.keysHeldBefore.Clear();
 			Cursor.visible = true;
 		}
 
@@ -71,6 +72,8 @@ namespace UnityEngine
 			}
 			foreach (MonoBehaviour b in Behaviours())
 				if (b.started && b.IsLive()) b.Receive("Update", null);
+			Input.keysHeldBefore.Clear();
+			Input.keysHeldBefore.UnionWith(Input.keysHeld);
 			foreach (Coroutine c in coroutines.ToArray())
 				c.Step();
 			iTween.StepAll(FrameTime);

@@ -117,8 +117,8 @@ namespace UnityEngine
 			destroyed = true;
 			foreach (Transform child in transform.children.ToArray())
 				child.gameObject.Dispose();
-			foreach (Component c in components)
-				c.destroyed = true;
+			foreach (Component c in components.ToArray())
+				c.Dispose();
 			transform.parent?.children.Remove(transform);
 			Engine.objects.Remove(this);
 		}
@@ -147,10 +147,13 @@ namespace UnityEngine
 			return gameObject.GetComponent<T>();
 		}
 
+		/// <summary>Sends OnDestroy, once; the object's own Dispose leaves its list of components as it is.</summary>
 		internal override void Dispose()
 		{
+			if (destroyed) return;
+			Receive("OnDestroy", null);
 			destroyed = true;
-			gameObject.components.Remove(this);
+			if (!gameObject.destroyed) gameObject.components.Remove(this);
 		}
 
 		/// <summary>Runs a message on this component; false when it has no such method.</summary>

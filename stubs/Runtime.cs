@@ -92,16 +92,18 @@ namespace UnityEngine
 
 	public enum KeyCode { Escape }
 
-	/// <summary>The start sets the pointer and the held keys.</summary>
+	/// <summary>The start sets the pointer and the held keys; the frame loop keeps those of the frame before.</summary>
 	public static class Input
 	{
 		public static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>();
+		internal static readonly HashSet<KeyCode> keysHeldBefore = new HashSet<KeyCode>();
 
 		public static Vector3 mousePosition { get; set; }
 
-		public static bool GetKey(KeyCode key)
+		/// <summary>True only in the frame that the key goes down.</summary>
+		public static bool GetKeyDown(KeyCode key)
 		{
-			return keysHeld.Contains(key);
+			return keysHeld.Contains(key) && !keysHeldBefore.Contains(key);
 		}
 	}
 

@@ -14,6 +14,11 @@ public class CommonTests : Play
 			Run("key escape", "wait 0.05");
 			Assert.Equal(level - 1, Application.loadedLevel);
 		}
+		Load("Scene4");
+		Input.keysHeld.Add(KeyCode.Escape);
+		Run("wait 0.2");
+		Input.keysHeld.Remove(KeyCode.Escape);
+		Assert.Equal(3, Application.loadedLevel);
 	}
 
 	[Fact]
@@ -57,18 +62,33 @@ public class CommonTests : Play
 	[Fact]
 	public void TheDragHooksAreRaisedOnPressEachDragFrameAndRelease()
 	{
+		Game.i_isFlavor_Select = 3;
 		Load("Scene2");
-		Assert.Equal(new[] { 1, 8, 1 }, Hooked<Drag>("Carrot_1"));
+		Assert.Equal(new[] { 1, 8, 1 }, Hooked<Drag>("Carrot_1", 3, -3));
+		Run("wait 4.5");
+		Collected<Drag>("Carrot_2", 0.7f, -0.4f);
 		Load("Scene3");
-		Assert.Equal(new[] { 1, 8, 1 }, Hooked<Drag1>("Carrot_11"));
+		Assert.Equal(new[] { 1, 8, 1 }, Hooked<Drag1>("Carrot_11", 3, -3));
+		Collected<Drag1>("Carrot_12", -3.7f, 0.3f);
 		Load("Scene4");
-		Assert.Equal(new[] { 1, 8, 1 }, Hooked<Drag2>("Carrot_1"));
+		Assert.Equal(new[] { 1, 8, 1 }, Hooked<Drag2>("Carrot_1", 3, -3));
+		Collected<Drag2>("Carrot_2", -3.2f, 0.5f);
 		Load("Scene5");
-		Assert.Equal(new[] { 1, 8, 1 }, Hooked<Drag3>("Carrot_1"));
+		Assert.Equal(new[] { 1, 8, 1 }, Hooked<Drag3>("Carrot_1", 3, -3));
+		Collected<Drag3>("Carrot_2", -0.8f, 2.6f);
 	}
 
-	/// <summary>Counts the hooks' calls over one drag that lands outside every zone.</summary>
-	static int[] Hooked<T>(string piece) where T : Component
+	/// <summary>A piece taken mid-drag loses its drag component, and is released all the same.</summary>
+	static void Collected<T>(string piece, float x, float y) where T : Component
+	{
+		int[] calls = Hooked<T>(piece, x, y);
+		Assert.Null(Obj(piece).GetComponent<T>());
+		Assert.Equal(1, calls[2]);
+		Assert.True(Cursor.visible);
+	}
+
+	/// <summary>Counts the hooks' calls over one drag to x, y.</summary>
+	static int[] Hooked<T>(string piece, float x, float y) where T : Component
 	{
 		int[] calls = new int[3];
 		string[] hooks = { "ActionDownEvent", "ActionMoveEvent", "ActionUpEvent" };
@@ -78,7 +98,7 @@ public class CommonTests : Play
 			int hook = i;
 			typeof(T).GetEvent(hooks[i]).AddEventHandler(drag, new Action(() => calls[hook]++));
 		}
-		Run("drag " + piece + " 3 -3");
+		Run(FormattableString.Invariant($"drag {piece} {x} {y}"));
 		return calls;
 	}
 }

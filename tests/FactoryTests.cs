@@ -5,10 +5,10 @@ using Xunit;
 public class FactoryTests : Play
 {
 	[Theory]
-	[InlineData(1, "Mango", -1.94f, -0.51f)]
-	[InlineData(2, "Lemon", -4.72f, -0.69f)]
-	[InlineData(3, "Carrot", -3.51f, -0.26f)]
-	public void TenCutPiecesLeaveUnderBgAndNextLoadsScene5(int flavour, string piece, float x, float y)
+	[InlineData(1, "Mango", "Lemon", -1.94f, -0.51f)]
+	[InlineData(2, "Lemon", "Carrot", -4.72f, -0.69f)]
+	[InlineData(3, "Carrot", "Mango", -3.51f, -0.26f)]
+	public void TenCutPiecesLeaveUnderBgAndNextLoadsScene5(int flavour, string piece, string other, float x, float y)
 	{
 		Game.i_isFlavor_Select = flavour;
 		Load("Scene4");
@@ -18,6 +18,9 @@ public class FactoryTests : Play
 		Vector3 start = Obj(piece + "_1").transform.position;
 		Run("drag " + piece + "_1 3 -2");
 		At(piece + "_1", start.x, start.y);
+		Run("drag " + other + "_1 -3.2 0.5");
+		Assert.NotEqual("Bg", ParentOf(other + "_1"));
+		Assert.False(Obj("Particle_1").GetComponent<ParticleSystem>().isPlaying);
 
 		for (int k = 1; k <= 10; k++)
 			Run("drag " + piece + "_" + k + " -3.2 0.5");

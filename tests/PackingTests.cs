@@ -48,7 +48,9 @@ public class PackingTests : Play
 		for (int k = 1; k <= 10; k++)
 		{
 			Assert.True(plunger.enabled);
-			Run("click Rod_Presser", "wait 3");
+			Run("click Rod_Presser", "wait 2.4");
+			Assert.False(plunger.enabled);
+			Run("wait 0.6");
 			Assert.Equal(sprite, Obj("Fill_Jarr_" + k).GetComponent<tk2dSprite>().spriteName);
 		}
 		Assert.False(plunger.enabled);
