@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 9 to 12: go back, the ad countdown, the drifting cloud, the drag hooks.</summary>
+/// <summary>Go back, the ad countdown, the drifting cloud, the drag hooks.</summary>
 public class CommonTests : Play
 {
 	[Fact]

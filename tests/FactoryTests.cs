@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 4 and 5: cut the pieces, crush them into juice.</summary>
+/// <summary>Cut the pieces, crush them into juice.</summary>
 public class FactoryTests : Play
 {
 	[Theory]

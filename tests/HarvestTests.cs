@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 3: choose a flavour, harvest into the sack, sort into the bin.</summary>
+/// <summary>Choose a flavour, harvest into the sack, sort into the bin.</summary>
 public class HarvestTests : Play
 {
 	[Theory]

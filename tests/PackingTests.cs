@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 6 to 8: season, fill the jars, load the van.</summary>
+/// <summary>Season, fill the jars, load the van.</summary>
 public class PackingTests : Play
 {
 	[Theory]
