@@ -10,7 +10,7 @@ using UnityEngine;
 public static class Host
 {
 	/// <summary>How many frames a drag moves the pointer over.</summary>
-	const int DragFrames = 8;
+	public const int DragFrames = 8;
 
 	/// <summary>The object that carries the loaded scene's script; set by its builder.</summary>
 	public static GameObject script;

@@ -64,17 +64,17 @@ public class CommonTests : Play
 	{
 		Game.i_isFlavor_Select = 3;
 		Load("Scene2");
-		Assert.Equal(new[] { 1, 8, 1 }, Hooked<Drag>("Carrot_1", 3, -3));
+		Assert.Equal(new[] { 1, Host.DragFrames, 1 }, Hooked<Drag>("Carrot_1", 3, -3));
 		Run("wait 4.5");
 		Collected<Drag>("Carrot_2", 0.7f, -0.4f);
 		Load("Scene3");
-		Assert.Equal(new[] { 1, 8, 1 }, Hooked<Drag1>("Carrot_11", 3, -3));
+		Assert.Equal(new[] { 1, Host.DragFrames, 1 }, Hooked<Drag1>("Carrot_11", 3, -3));
 		Collected<Drag1>("Carrot_12", -3.7f, 0.3f);
 		Load("Scene4");
-		Assert.Equal(new[] { 1, 8, 1 }, Hooked<Drag2>("Carrot_1", 3, -3));
+		Assert.Equal(new[] { 1, Host.DragFrames, 1 }, Hooked<Drag2>("Carrot_1", 3, -3));
 		Collected<Drag2>("Carrot_2", -3.2f, 0.5f);
 		Load("Scene5");
-		Assert.Equal(new[] { 1, 8, 1 }, Hooked<Drag3>("Carrot_1", 3, -3));
+		Assert.Equal(new[] { 1, Host.DragFrames, 1 }, Hooked<Drag3>("Carrot_1", 3, -3));
 		Collected<Drag3>("Carrot_2", -0.8f, 2.6f);
 	}
 
