@@ -35,7 +35,7 @@ public class Drag2 : MonoBehaviour
 	void OnMouseDown()
 	{
 		//撮Jの位置-ドラッグしたポジション
-		offset = transform.gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));	
+		offset = transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));	
 
 		// The cursor stays hidden for the whole drag and is shown again in OnMouseUp, or in
 		// OnDestroy when the item is taken before it is released.
@@ -70,18 +70,18 @@ public class Drag2 : MonoBehaviour
 		// Drop zone: x strictly between -4.76 and -1.73 and y strictly between 0 and 1.06. Items
 		// exactly on an edge do not count. The three category blocks below repeat these same
 		// bounds, so a change must be made in all three.
-		if (transform.gameObject.transform.position.x > -4.76f)
+		if (transform.position.x > -4.76f)
 		{
-			if (transform.gameObject.transform.position.x < -1.73f)
+			if (transform.position.x < -1.73f)
 			{
-				if (transform.gameObject.transform.position.y > 0f)
+				if (transform.position.y > 0f)
 				{
-					if (transform.gameObject.transform.position.y < 1.06f)
+					if (transform.position.y < 1.06f)
 					{
 						// The hand tween, particle and sound below run for an item of this kind
 						// inside the zone while this flag is set. An item of another kind neither
 						// triggers them nor is taken.
-						if (GameManager.Instance.b_isMango_0 == true && transform.gameObject.transform.name.StartsWith("Mango_"))
+						if (GameManager.Instance.b_isMango_0 == true && transform.name.StartsWith("Mango_"))
 						{
 							// Tweens only x, so the hint hand keeps its height while sliding to x
 							// = -10 over 0.5 s.
@@ -90,7 +90,7 @@ public class Drag2 : MonoBehaviour
 							GameObject.Find("Particle_1").GetComponent<ParticleSystem>().Play();
 							GameObject.Find("Btn_S_1").GetComponent<AudioSource>().Play();
 
-							if (transform.gameObject.transform.name == "Mango_1")
+							if (transform.name == "Mango_1")
 							{
 								// Snapping to (-2.62, 0.9) puts the item inside the zone, and
 								// assigning a Vector2 sets z to 0. The exit tween then starts from
@@ -117,7 +117,7 @@ public class Drag2 : MonoBehaviour
 								// cleared in this class.
 								GameManager.Instance.b_isMango_1 = true;
 							}
-							if (transform.gameObject.transform.name == "Mango_2")
+							if (transform.name == "Mango_2")
 							{
 								GameObject.Find("Mango_2").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Mango_2"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -128,7 +128,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isMango_2 = true;
 							}
-							if (transform.gameObject.transform.name == "Mango_3")
+							if (transform.name == "Mango_3")
 							{
 								GameObject.Find("Mango_3").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Mango_3"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -139,7 +139,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isMango_3 = true;
 							}
-							if (transform.gameObject.transform.name == "Mango_4")
+							if (transform.name == "Mango_4")
 							{
 								GameObject.Find("Mango_4").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Mango_4"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -150,7 +150,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isMango_4 = true;
 							}
-							if (transform.gameObject.transform.name == "Mango_5")
+							if (transform.name == "Mango_5")
 							{
 								GameObject.Find("Mango_5").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Mango_5"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -161,7 +161,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isMango_5 = true;
 							}
-							if (transform.gameObject.transform.name == "Mango_6")
+							if (transform.name == "Mango_6")
 							{
 								GameObject.Find("Mango_6").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Mango_6"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -172,7 +172,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isMango_6 = true;
 							}
-							if (transform.gameObject.transform.name == "Mango_7")
+							if (transform.name == "Mango_7")
 							{
 								GameObject.Find("Mango_7").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Mango_7"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -183,7 +183,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isMango_7 = true;
 							}
-							if (transform.gameObject.transform.name == "Mango_8")
+							if (transform.name == "Mango_8")
 							{
 								GameObject.Find("Mango_8").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Mango_8"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -194,7 +194,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isMango_8 = true;
 							}
-							if (transform.gameObject.transform.name == "Mango_9")
+							if (transform.name == "Mango_9")
 							{
 								GameObject.Find("Mango_9").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Mango_9"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -205,7 +205,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isMango_9 = true;
 							}
-							if (transform.gameObject.transform.name == "Mango_10")
+							if (transform.name == "Mango_10")
 							{
 								GameObject.Find("Mango_10").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Mango_10"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -222,24 +222,24 @@ public class Drag2 : MonoBehaviour
 			}
 		}
 
-		if (transform.gameObject.transform.position.x > -4.76f)
+		if (transform.position.x > -4.76f)
 		{
-			if (transform.gameObject.transform.position.x < -1.73f)
+			if (transform.position.x < -1.73f)
 			{
-				if (transform.gameObject.transform.position.y > 0f)
+				if (transform.position.y > 0f)
 				{
-					if (transform.gameObject.transform.position.y < 1.06f) 
+					if (transform.position.y < 1.06f) 
 					{
 						// Checked on its own, not as an else branch. If more than one category
 						// flag is true at once, the hand tween, particle and sound run once per
 						// true flag in the same frame.
-						if (GameManager.Instance.b_isLemon_0 == true && transform.gameObject.transform.name.StartsWith("Lemon_"))
+						if (GameManager.Instance.b_isLemon_0 == true && transform.name.StartsWith("Lemon_"))
 						{
 							iTween.MoveTo(GameObject.Find("Hand_Ind"), iTween.Hash("x", -10f, "time", 0.5f, "easetype", iTween.EaseType.linear));
 							GameObject.Find("Particle_1").GetComponent<ParticleSystem>().Play();	
 							GameObject.Find("Btn_S_1").GetComponent<AudioSource>().Play();
 
-							if (transform.gameObject.transform.name == "Lemon_1")
+							if (transform.name == "Lemon_1")
 							{
 								GameObject.Find("Lemon_1").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Lemon_1"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -250,7 +250,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isLemon_1 = true;
 							}
-							if (transform.gameObject.transform.name == "Lemon_2")
+							if (transform.name == "Lemon_2")
 							{
 								GameObject.Find("Lemon_2").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Lemon_2"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -261,7 +261,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isLemon_2 = true;
 							}
-							if (transform.gameObject.transform.name == "Lemon_3")
+							if (transform.name == "Lemon_3")
 							{
 								GameObject.Find("Lemon_3").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Lemon_3"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -272,7 +272,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isLemon_3 = true;
 							}
-							if (transform.gameObject.transform.name == "Lemon_4")
+							if (transform.name == "Lemon_4")
 							{
 								GameObject.Find("Lemon_4").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Lemon_4"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -283,7 +283,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isLemon_4 = true;
 							}
-							if (transform.gameObject.transform.name == "Lemon_5")
+							if (transform.name == "Lemon_5")
 							{
 								GameObject.Find("Lemon_5").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Lemon_5"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -294,7 +294,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isLemon_5 = true;
 							}
-							if (transform.gameObject.transform.name == "Lemon_6")
+							if (transform.name == "Lemon_6")
 							{
 								GameObject.Find("Lemon_6").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Lemon_6"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -305,7 +305,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isLemon_6 = true;
 							}
-							if (transform.gameObject.transform.name == "Lemon_7")
+							if (transform.name == "Lemon_7")
 							{
 								GameObject.Find("Lemon_7").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Lemon_7"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -316,7 +316,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isLemon_7 = true;
 							}
-							if (transform.gameObject.transform.name == "Lemon_8")
+							if (transform.name == "Lemon_8")
 							{
 								GameObject.Find("Lemon_8").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Lemon_8"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -327,7 +327,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isLemon_8 = true;
 							}
-							if (transform.gameObject.transform.name == "Lemon_9")
+							if (transform.name == "Lemon_9")
 							{
 								GameObject.Find("Lemon_9").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Lemon_9"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -338,7 +338,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isLemon_9 = true;
 							}
-							if (transform.gameObject.transform.name == "Lemon_10")
+							if (transform.name == "Lemon_10")
 							{
 								GameObject.Find("Lemon_10").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Lemon_10"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -356,23 +356,23 @@ public class Drag2 : MonoBehaviour
 		}
 
 		//ンジン
-		if (transform.gameObject.transform.position.x > -4.76f)
+		if (transform.position.x > -4.76f)
 		{
-			if (transform.gameObject.transform.position.x < -1.73f)
+			if (transform.position.x < -1.73f)
 			{
-				if (transform.gameObject.transform.position.y > 0f)
+				if (transform.position.y > 0f)
 				{
-					if (transform.gameObject.transform.position.y < 1.06f) 
+					if (transform.position.y < 1.06f) 
 					{
 						// Same zone, same effects and same exit path as the mango and lemon
 						// blocks. Only the flag and the names differ.
-						if (GameManager.Instance.b_isCarrot_0 == true && transform.gameObject.transform.name.StartsWith("Carrot_"))
+						if (GameManager.Instance.b_isCarrot_0 == true && transform.name.StartsWith("Carrot_"))
 						{
 							iTween.MoveTo(GameObject.Find("Hand_Ind"), iTween.Hash("x", -10f, "time", 0.5f, "easetype", iTween.EaseType.linear));
 							GameObject.Find("Particle_1").GetComponent<ParticleSystem>().Play();
 							GameObject.Find("Btn_S_1").GetComponent<AudioSource>().Play();
 
-							if (transform.gameObject.transform.name == "Carrot_1")
+							if (transform.name == "Carrot_1")
 							{
 								GameObject.Find("Carrot_1").transform.position = new Vector2(-2.62f, 0.9f);
 								// Same tween as the other items, so a Carrot_1 drop takes the same
@@ -385,7 +385,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isCarrot_1 = true;
 							}
-							if (transform.gameObject.transform.name == "Carrot_2")
+							if (transform.name == "Carrot_2")
 							{
 								GameObject.Find("Carrot_2").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Carrot_2"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -396,7 +396,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isCarrot_2 = true;
 							}
-							if (transform.gameObject.transform.name == "Carrot_3")
+							if (transform.name == "Carrot_3")
 							{
 								GameObject.Find("Carrot_3").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Carrot_3"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -407,7 +407,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isCarrot_3 = true;
 							}
-							if (transform.gameObject.transform.name == "Carrot_4")
+							if (transform.name == "Carrot_4")
 							{
 								GameObject.Find("Carrot_4").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Carrot_4"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -418,7 +418,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isCarrot_4 = true;
 							}
-							if (transform.gameObject.transform.name == "Carrot_5")
+							if (transform.name == "Carrot_5")
 							{
 								GameObject.Find("Carrot_5").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Carrot_5"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -429,7 +429,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isCarrot_5 = true;
 							}
-							if (transform.gameObject.transform.name == "Carrot_6")
+							if (transform.name == "Carrot_6")
 							{
 								GameObject.Find("Carrot_6").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Carrot_6"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -440,7 +440,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isCarrot_6 = true;
 							}
-							if (transform.gameObject.transform.name == "Carrot_7")
+							if (transform.name == "Carrot_7")
 							{
 								GameObject.Find("Carrot_7").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Carrot_7"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -451,7 +451,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isCarrot_7 = true;
 							}
-							if (transform.gameObject.transform.name == "Carrot_8")
+							if (transform.name == "Carrot_8")
 							{
 								GameObject.Find("Carrot_8").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Carrot_8"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -462,7 +462,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isCarrot_8 = true;
 							}
-							if (transform.gameObject.transform.name == "Carrot_9")
+							if (transform.name == "Carrot_9")
 							{
 								GameObject.Find("Carrot_9").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Carrot_9"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));
@@ -473,7 +473,7 @@ public class Drag2 : MonoBehaviour
 
 								GameManager.Instance.b_isCarrot_9 = true;
 							}
-							if (transform.gameObject.transform.name == "Carrot_10")
+							if (transform.name == "Carrot_10")
 							{
 								GameObject.Find("Carrot_10").transform.position = new Vector2(-2.62f, 0.9f);
 								iTween.MoveTo(GameObject.Find("Carrot_10"), iTween.Hash("x", -10f, "y", 0.9f, "time", 1f, "easetype", iTween.EaseType.linear, "delay", 0.5f));

@@ -33,17 +33,17 @@ public class SceneTwo : MonoBehaviour {
 			GameObject.Find("Mango_Tree").GetComponent<tk2dSprite>().color =new Color(1.0f,1.0f,1.0f,1.0f); 
 				for(int k = 0 ; k < GameObject.Find("Mango_Tree").transform.childCount;k++)
 			    {
-					GameObject.Find("Mango_Tree").transform.GetChild(k).transform.GetComponent<tk2dSprite>().color =new Color(1.0f,1.0f,1.0f,1.0f); 
+					GameObject.Find("Mango_Tree").transform.GetChild(k).GetComponent<tk2dSprite>().color =new Color(1.0f,1.0f,1.0f,1.0f); 
 			    }
 			for(int T = 0 ; T < GameObject.Find("Lemon_Tree").transform.childCount;T++)
 			{
 				// Destroy takes effect at the end of the frame, so childCount stays the same while
 				// this loop runs.
-				Destroy (GameObject.Find("Lemon_Tree").transform.GetChild(T).transform.GetComponent<Drag>());
+				Destroy (GameObject.Find("Lemon_Tree").transform.GetChild(T).GetComponent<Drag>());
 			}
 			for(int P = 0 ; P < GameObject.Find("Caroot_Mud").transform.childCount;P++)
 			{
-				Destroy (GameObject.Find("Caroot_Mud").transform.GetChild(P).transform.GetComponent<Drag>());
+				Destroy (GameObject.Find("Caroot_Mud").transform.GetChild(P).GetComponent<Drag>());
 			}
 		
 		}
@@ -52,15 +52,15 @@ public class SceneTwo : MonoBehaviour {
 			GameObject.Find("Lemon_Tree").GetComponent<tk2dSprite>().color =new Color(1.0f,1.0f,1.0f,1.0f); 
 			for(int k = 0 ; k < GameObject.Find("Lemon_Tree").transform.childCount;k++)
 			{
-				GameObject.Find("Lemon_Tree").transform.GetChild(k).transform.GetComponent<tk2dSprite>().color =new Color(1.0f,1.0f,1.0f,1.0f); 
+				GameObject.Find("Lemon_Tree").transform.GetChild(k).GetComponent<tk2dSprite>().color =new Color(1.0f,1.0f,1.0f,1.0f); 
 			}
 			for(int K = 0 ; K < GameObject.Find("Mango_Tree").transform.childCount;K++)
 			{
-				Destroy (GameObject.Find("Mango_Tree").transform.GetChild(K).transform.GetComponent<Drag>());
+				Destroy (GameObject.Find("Mango_Tree").transform.GetChild(K).GetComponent<Drag>());
 			}
 			for(int y = 0 ; y < GameObject.Find("Caroot_Mud").transform.childCount;y++)
 			{
-				Destroy (GameObject.Find("Caroot_Mud").transform.GetChild(y).transform.GetComponent<Drag>());
+				Destroy (GameObject.Find("Caroot_Mud").transform.GetChild(y).GetComponent<Drag>());
 			}
 		}
 		if(GameManager.Instance.i_isFlavor_Select == 3)
@@ -68,15 +68,15 @@ public class SceneTwo : MonoBehaviour {
 			GameObject.Find("Caroot_Mud").GetComponent<tk2dSprite>().color =new Color(1.0f,1.0f,1.0f,1.0f); 
 			for(int k = 0 ; k < GameObject.Find("Caroot_Mud").transform.childCount;k++)
 			{
-				GameObject.Find("Caroot_Mud").transform.GetChild(k).transform.GetComponent<tk2dSprite>().color =new Color(1.0f,1.0f,1.0f,1.0f); 
+				GameObject.Find("Caroot_Mud").transform.GetChild(k).GetComponent<tk2dSprite>().color =new Color(1.0f,1.0f,1.0f,1.0f); 
 			}
 			for(int h = 0 ; h < GameObject.Find("Mango_Tree").transform.childCount;h++)
 			{
-				Destroy (GameObject.Find("Mango_Tree").transform.GetChild(h).transform.GetComponent<Drag>());
+				Destroy (GameObject.Find("Mango_Tree").transform.GetChild(h).GetComponent<Drag>());
 			}
 			for(int L = 0 ; L < GameObject.Find("Lemon_Tree").transform.childCount;L++)
 			{
-				Destroy (GameObject.Find("Lemon_Tree").transform.GetChild(L).transform.GetComponent<Drag>());
+				Destroy (GameObject.Find("Lemon_Tree").transform.GetChild(L).GetComponent<Drag>());
 			}
 		}
 
