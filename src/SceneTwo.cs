@@ -35,15 +35,15 @@ public class SceneTwo : MonoBehaviour {
 			    {
 					GameObject.Find("Mango_Tree").transform.GetChild(k).GetComponent<tk2dSprite>().color =new Color(1.0f,1.0f,1.0f,1.0f); 
 			    }
-			for(int T = 0 ; T < GameObject.Find("Lemon_Tree").transform.childCount;T++)
+			for(int k = 0 ; k < GameObject.Find("Lemon_Tree").transform.childCount;k++)
 			{
 				// Destroy takes effect at the end of the frame, so childCount stays the same while
 				// this loop runs.
-				Destroy (GameObject.Find("Lemon_Tree").transform.GetChild(T).GetComponent<Drag>());
+				Destroy (GameObject.Find("Lemon_Tree").transform.GetChild(k).GetComponent<Drag>());
 			}
-			for(int P = 0 ; P < GameObject.Find("Caroot_Mud").transform.childCount;P++)
+			for(int k = 0 ; k < GameObject.Find("Caroot_Mud").transform.childCount;k++)
 			{
-				Destroy (GameObject.Find("Caroot_Mud").transform.GetChild(P).GetComponent<Drag>());
+				Destroy (GameObject.Find("Caroot_Mud").transform.GetChild(k).GetComponent<Drag>());
 			}
 		
 		}
@@ -54,13 +54,13 @@ public class SceneTwo : MonoBehaviour {
 			{
 				GameObject.Find("Lemon_Tree").transform.GetChild(k).GetComponent<tk2dSprite>().color =new Color(1.0f,1.0f,1.0f,1.0f); 
 			}
-			for(int K = 0 ; K < GameObject.Find("Mango_Tree").transform.childCount;K++)
+			for(int k = 0 ; k < GameObject.Find("Mango_Tree").transform.childCount;k++)
 			{
-				Destroy (GameObject.Find("Mango_Tree").transform.GetChild(K).GetComponent<Drag>());
+				Destroy (GameObject.Find("Mango_Tree").transform.GetChild(k).GetComponent<Drag>());
 			}
-			for(int y = 0 ; y < GameObject.Find("Caroot_Mud").transform.childCount;y++)
+			for(int k = 0 ; k < GameObject.Find("Caroot_Mud").transform.childCount;k++)
 			{
-				Destroy (GameObject.Find("Caroot_Mud").transform.GetChild(y).GetComponent<Drag>());
+				Destroy (GameObject.Find("Caroot_Mud").transform.GetChild(k).GetComponent<Drag>());
 			}
 		}
 		if(GameManager.Instance.i_isFlavor_Select == 3)
@@ -70,13 +70,13 @@ public class SceneTwo : MonoBehaviour {
 			{
 				GameObject.Find("Caroot_Mud").transform.GetChild(k).GetComponent<tk2dSprite>().color =new Color(1.0f,1.0f,1.0f,1.0f); 
 			}
-			for(int h = 0 ; h < GameObject.Find("Mango_Tree").transform.childCount;h++)
+			for(int k = 0 ; k < GameObject.Find("Mango_Tree").transform.childCount;k++)
 			{
-				Destroy (GameObject.Find("Mango_Tree").transform.GetChild(h).GetComponent<Drag>());
+				Destroy (GameObject.Find("Mango_Tree").transform.GetChild(k).GetComponent<Drag>());
 			}
-			for(int L = 0 ; L < GameObject.Find("Lemon_Tree").transform.childCount;L++)
+			for(int k = 0 ; k < GameObject.Find("Lemon_Tree").transform.childCount;k++)
 			{
-				Destroy (GameObject.Find("Lemon_Tree").transform.GetChild(L).GetComponent<Drag>());
+				Destroy (GameObject.Find("Lemon_Tree").transform.GetChild(k).GetComponent<Drag>());
 			}
 		}
 
