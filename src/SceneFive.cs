@@ -115,11 +115,11 @@ public class SceneFive : MonoBehaviour {
 		}	
 		
 		// Started by name, so the coroutine name must match the string.
-		StartCoroutine("Ads_Initial");
+		StartCoroutine("Text_Back");
 	}
 
 	
-	IEnumerator Ads_Initial () {
+	IEnumerator Text_Back () {
 		
 		// The title text stays 3 seconds, then flies off screen upward.
 		yield return new WaitForSeconds(3f);

@@ -11,7 +11,7 @@ public class SceneSeven : MonoBehaviour {
         GameObject.Find("Machine_Sound").GetComponent<AudioSource>().Play();
 
         // The text enters at 0.2 s and takes 0.5 s. The elastic ping-pong scale then starts at 0.6
-        // s and keeps looping until the text is moved away in Ads_Initial.
+        // s and keeps looping until the text is moved away in Text_Back.
         iTween.MoveTo(GameObject.Find("Text"), iTween.Hash ("x", 1.0f, "y", 2.2f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.2f));
         iTween.ScaleTo(GameObject.Find("Text"), iTween.Hash("scale", new Vector3(0.9f, 1.1f, 1f), "speed", 1.5f, "easetype", iTween.EaseType.easeOutElastic, "looptype", iTween.LoopType.pingPong, "delay", 0.6f));
 
@@ -132,14 +132,14 @@ public class SceneSeven : MonoBehaviour {
         // only place that enables it again.
         GameObject.Find("Rod_Presser").GetComponent<tk2dButton>().enabled = false;
 
-        StartCoroutine("Ads_Initial");
+        StartCoroutine("Text_Back");
 	}
 
     /// <summary>
     /// Coroutine started by name from Start. It waits 3 s so the title text can settle, then sends
     /// the text off screen. That move's oncomplete opens the jar chain at Empty_Jarr_Call_1.
     /// </summary>
-    IEnumerator Ads_Initial()
+    IEnumerator Text_Back()
     {
         yield return new WaitForSeconds(3f);
 

@@ -94,13 +94,13 @@ public class SceneSix : MonoBehaviour {
 			GameObject.Find ("Lemon_9").SetActive(false);
 			GameObject.Find ("Lemon_10").SetActive(false);
 		}
-		// Oil_Call brings the oil in at 1.5 s plus a 0.2 s delay, while Ads_Initial sends the
+		// Oil_Call brings the oil in at 1.5 s plus a 0.2 s delay, while Text_Back sends the
 		// title text off at 3 s; the two run side by side.
 		StartCoroutine("Oil_Call");
-		StartCoroutine("Ads_Initial");
+		StartCoroutine("Text_Back");
 	}
-	//====================Ads_INITIAL=========================
-	IEnumerator Ads_Initial()
+	//====================TEXT_BACK=========================
+	IEnumerator Text_Back()
 	{
 		yield return new WaitForSeconds(3f);
 		// Moves the title to y 7.0, which takes it off the top of the view after it has been shown

@@ -35,11 +35,11 @@ public class SceneThree : MonoBehaviour {
 			GameObject.Find ("Lemon_Objects").SetActive(false);
 			GameObject.Find ("Mango_Objects").SetActive(false);
 		}
-		StartCoroutine("Ads_Initial");
+		StartCoroutine("Text_Back");
 		AdsHandler.Instance.ShowLeadboltAlert();
 	}
-	//==========================ADS_INITIAL==========================
-	IEnumerator Ads_Initial()
+	//==========================TEXT_BACK==========================
+	IEnumerator Text_Back()
 	{
 		yield return new WaitForSeconds(3f);
 		// With the 3 s wait plus the 2 s delay, the title leaves five seconds after the scene
